@@ -28,8 +28,8 @@ namespace Pcee.Launcher
                     }
                     else if (!string.IsNullOrEmpty(selectorCommand))
                     {
-                        Process.Start(selectorCommand); 
-                    }                 
+                        Process.Start(selectorCommand);
+                    }
                 }
             }
         }
